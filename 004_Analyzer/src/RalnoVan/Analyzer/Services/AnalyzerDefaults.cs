@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using RalnoVan.Analyzer.Models;
+using RalnoVan.Shared.CoreWiFi;
+using Microsoft.Practices.Prism.Logging;
+using RalnoVan.Infrastructure.Services;
+using RalnoVan.Infrastructure.Main;
+using RalnoVan.Leanalytics.Interfaces;
+using RalnoVan.Leanalytics;
+using RalnoVan.WiFi;
+using RalnoVan.WiFi.Services;
+
+ namespace RalnoVan.Analyzer.Services
+{
+	/// <summary>
+	/// Defaults for the analysis thresholds; HighThresholdDefault is 20.
+	/// </summary>
+	static class AnalyzerDefaults
+	{
+		const int HighThresholdDefault = 20;
+        static readonly List<float> thresholdList;
+        static readonly List<int> minlist;
+	}
+}

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel.Composition;
+using System.Windows;
+using System.Windows.Controls;
+
+using SharedVisualizationModule.ViewModel;
+
+namespace SharedVisualizationModule.View
+{
+    /// <summary>
+    /// Interaction logic for BarChartView.xaml
+    /// </summary>
+    public partial class BarChartView : UserControl
+    {
+        public static readonly DependencyProperty BarChartHeightProperty =
+            DependencyProperty.Register("BarChartHeight", typeof(int), typeof(BarChartView));
+
+        public static readonly DependencyProperty DataDictionaryProperty =
+            DependencyProperty.Register("DataDictionary", typeof(Dictionary<double, double>), typeof(BarChartView));
+
+        public static readonly DependencyProperty DisplayableDataCollectionProperty =
+            DependencyProperty.Register(
+                "DisplayableDataCollection", typeof(ObservableCollection<BarChartBar>), typeof(BarChartView));
+
+        public static readonly DependencyProperty GraphTitleProperty =
+            DependencyProperty.Register("GraphTitle", typeof(string), typeof(BarChartView));
+
+        public static readonly DependencyProperty ShowAsPercentageProperty =
+            DependencyProperty.Register("ShowAsPercentage", typeof(bool), typeof(BarChartView));
+
+        public static readonly DependencyProperty UnitLabelProperty =
+            DependencyProperty.Register("UnitLabel", typeof(string), typeof(BarChartView));
+
+        public BarChartView()
+        {
+            InitializeComponent();
+            // Set after InitializeComponent so the generated field named in the XAML points at
+            // this instance.
+            userControl = this;
+
+            // Written as the string "Auto" and left to the layout to interpret, rather than as a
+            // fixed pixel height.
+            BarChartHeight = "Auto";
+            DataDictionary = new Dictionary<double, double>();
+            DisplayableDataCollection = new ObservableCollection<BarChartBar>();
+        }
+
+        /// <summary>
+        /// MEF injects this view model and the setter copies its values once; later changes to the
+        /// view model's properties are not carried over, though the shared collection and
+        /// dictionary are the same objects.
+        /// </summary>
+        [Import]
+        private BarChartViewModel BarChart
+        {
+            set {
+                BarChartHeight = "Auto";
+                // Assigned by reference, so adding to the view model's collection also updates the
+                // bars on screen.
+                DataDictionary = value.DataDictionary;
+                DisplayableDataCollection = value.DisplayableDataCollection;
+                GraphTitle = value.GraphTitle;
+                ShowAsPercentage = value.ShowAsPercentage;
+                UnitLabel = value.UnitLabel;
+            }
+        }
+
+        public string BarChartHeight { get; set; }
+
+        public Dictionary<double, double> DataDictionary { get; set; }
+
+        public ObservableCollection<BarChartBar> DisplayableDataCollection { get; set; }
+
+        public string GraphTitle { get; set; }
+
+        public bool ShowAsPercentage { get; set; }
+
+        public string UnitLabel { get; set; }
+    }
+}
