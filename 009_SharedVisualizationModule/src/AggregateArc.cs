@@ -75,5 +75,25 @@ namespace SharedVisualizationModule
         }
 
         #endregion Properties
+
+        #region Methods
+
+        /// <summary>
+        /// The root ring starts at 0 degrees.
+        /// </summary>
+        public override double CalculateStartAngle()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// The root ring goes all the way round.
+        /// </summary>
+        public override double CalculateWedgeAngle()
+        {
+            return 360;
+        }
+
+        #endregion Methods
     }
 }

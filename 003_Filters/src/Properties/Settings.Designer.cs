@@ -12,5 +12,17 @@ namespace Filters.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool ShowInvalidPackets {
+            get {
+                return ((bool)(this["ShowInvalidPackets"]));
+            }
+            set {
+                this["ShowInvalidPackets"] = value;
+            }
+        }
     }
 }

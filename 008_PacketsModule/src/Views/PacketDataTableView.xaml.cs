@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel.Composition;
-using PacketModel.Events;
 using RalnoVan.Infrastructure.Windows.Services;
 using RalnoVan.Infrastructure.Interfaces;
 using RalnoVan.ReportBuilder.Models;

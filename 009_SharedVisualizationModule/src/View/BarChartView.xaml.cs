@@ -58,11 +58,11 @@ namespace SharedVisualizationModule.View
                 BarChartHeight = "Auto";
                 // Assigned by reference, so adding to the view model's collection also updates the
                 // bars on screen.
-                DataDictionary = value.DataDictionary;
-                DisplayableDataCollection = value.DisplayableDataCollection;
-                GraphTitle = value.GraphTitle;
-                ShowAsPercentage = value.ShowAsPercentage;
-                UnitLabel = value.UnitLabel;
+                DataDictionary = value.ItsDataDictionary;
+                DisplayableDataCollection = value.ItsDisplayableDataCollection;
+                GraphTitle = value.ItsGraphTitle;
+                ShowAsPercentage = value.ItsShowAsPercentageFlag;
+                UnitLabel = value.ItsUnitLabel;
             }
         }
 

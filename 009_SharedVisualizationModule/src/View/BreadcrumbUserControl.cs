@@ -37,7 +37,7 @@ namespace SharedVisualizationModule.View
             {
                 if (value is TreepieBaseViewModel) {
                     GlobalEventAggregator.EventAggregator.GetEvent<SignalTreepieType>().Publish(
-                        new TreepieData((value as TreepieBaseViewModel).TreepieType, false, true));
+                        new TreepieData((value as TreepieBaseViewModel).ItsTreepieType, false, true));
                 } else if (value is Essid) {
                     GlobalEventAggregator.EventAggregator.GetEvent<SignalBssidActiveSelectionPlusChildren>().Publish(
                         new ActiveSelectionPlusChildrenData(value as Essid));

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using RalnoVan.WiFi;
-using RalnoVan.WiFi.ObjectModels;
 using SharedVisualizationModule.ViewModel;
 
 namespace SharedVisualizationModule.View

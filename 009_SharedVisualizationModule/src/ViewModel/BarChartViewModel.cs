@@ -1,5 +1,4 @@
 using System.ComponentModel.Composition;
-using RalnoVan.Infrastructure.Constants;
 using RalnoVan.ReportBuilder.Models;
 using RalnoVan.Shared.CoreWiFi;
 using RalnoVan.WiFi;
@@ -9,6 +8,7 @@ using PacketModel;
 using PacketModel.Services;
 using SharedVisualizationModule.ViewModel;
 using SharedVisualizationModule.View;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace SharedVisualizationModule.ViewModel
@@ -30,6 +30,8 @@ namespace SharedVisualizationModule.ViewModel
 
         private double itsBarChartHeight;
 
+        private Dictionary<double, double> dataDictionary = new Dictionary<double, double>();
+
         private ObservableCollection<BarChartBar> displayableDataCollection;
 
         private string graphTitle;
@@ -50,6 +52,15 @@ namespace SharedVisualizationModule.ViewModel
         {
             get { return itsBarChartHeight; }
             set { SetProperty(ref itsBarChartHeight, value); }
+        }
+
+        /// <summary>
+        /// The data behind the bars, value by key.
+        /// </summary>
+        public Dictionary<double, double> ItsDataDictionary
+        {
+            get { return dataDictionary; }
+            set { SetProperty(ref dataDictionary, value); }
         }
 
         public ObservableCollection<BarChartBar> ItsDisplayableDataCollection

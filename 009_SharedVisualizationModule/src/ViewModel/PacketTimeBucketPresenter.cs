@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using RalnoVan.Infrastructure.Constants;
 using RalnoVan.Shared.CoreWiFi;
 using RalnoVan.WiFi.Enums;
 using PacketModel;

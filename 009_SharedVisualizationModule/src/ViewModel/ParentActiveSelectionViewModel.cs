@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.Composition;
-using RalnoVan.Infrastructure.Constants;
 using System.Windows;
 using Filters;
 using Filters.Services;
@@ -8,7 +7,6 @@ using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.ReportBuilder.Models;
-using RalnoVan.ReportBuilder.Services;
 using RalnoVan.Shared.CoreWiFi;
 using RalnoVan.WiFi.Enums;
 using Microsoft.Practices.Prism.Commands;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Input;
-using RalnoVan.Infrastructure.Constants;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.ReportBuilder.Models;
@@ -99,6 +98,16 @@ namespace SharedVisualizationModule.ViewModel
             get { return itsSize; }
             set { SetProperty(ref itsSize, value); }
         }
+
+        /// <summary>
+        /// The slider that this view model backs, handed over by SlidieComboView.
+        /// </summary>
+        public Slidie SlidieView { get; set; }
+
+        /// <summary>
+        /// The selector shown beside the slider, handed over by SlidieComboView.
+        /// </summary>
+        public TreepieSelectorViewModel TreepieSelectorViewModel { get; set; }
 
         #endregion Public Properties
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Threading;
-using Infrastructure.ViewModel;
-using RalnoVan.Infrastructure.Constants;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.ReportBuilder.Models;
 using Microsoft.Practices.Prism.Commands;

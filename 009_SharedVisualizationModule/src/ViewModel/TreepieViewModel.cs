@@ -9,7 +9,6 @@ using Filters.Services;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.Leanalytics.Interfaces;
-using RalnoVan.Leanalytics.Services;
 using RalnoVan.WiFi;
 using PacketModel;
 using SharedVisualizationModule.View;

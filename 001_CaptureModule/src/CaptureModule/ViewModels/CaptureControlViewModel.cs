@@ -11,7 +11,6 @@ using RalnoVan.Infrastructure;
 using Leanalytics = RalnoVan.Leanalytics;
 using Tweetlet = RalnoVan.Capture.Tweetlet;
 using CaptureModule.Services;
-using RalnoVan.Leanalytics.Events;
 using Infrastructure.Services;
 using Infrastructure.ViewModels;
 

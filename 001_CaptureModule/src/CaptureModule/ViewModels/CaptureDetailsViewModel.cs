@@ -6,7 +6,6 @@ using RalnoVan.Infrastructure.Events;
 using Path = System.IO.Path;
 using RalnoVan.Leanalytics.Interfaces;
 using CaptureModule.Services;
-using RalnoVan.Leanalytics.Events;
 using System.IO;
 
 namespace CaptureModule.ViewModels

@@ -30,6 +30,13 @@ namespace CaptureModule.Views
         private bool _isActive;
         #endregion - Fields -
 
+        #region - Constructors -
+        public CaptureDashboardView()
+        {
+            InitializeComponent();
+        }
+        #endregion - Constructors -
+
         #region - Events -
         /// <summary>
         /// An event that is raised whenever the IsActive property is changed on this user control.

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.Composition;
 using RalnoVan.Analyzer.Services;
 using RalnoVan.Infrastructure.Windows.Bootup;
-using RalnoVan.WiFi.AnalyzerReport;
 using Microsoft.Practices.Prism.Modularity;
 using RalnoVan.Leanalytics.Interfaces;
 using RalnoVan.ReportBuilder;
@@ -20,5 +19,12 @@ namespace RalnoVan.Analyzer {
 		/// </summary>
 		[Import] 
 		AnalyzerService _analyzerService;
+
+		/// <summary>
+		/// Composition has already created the analysis service through the import, so nothing is
+		/// left to start.
+		/// </summary>
+		public void Initialize() {
+		}
 	}
 }

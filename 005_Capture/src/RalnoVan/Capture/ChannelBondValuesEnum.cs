@@ -9,5 +9,9 @@ public enum ChannelBondValuesEnum
     /// </summary>
     BondBelow = -1,
     BondNone = 0,
-    BondAbove = 1
+    BondAbove = 1,
+    /// <summary>
+    /// No bonding chosen yet: the adapter searches, and none of the three values above is selected.
+    /// </summary>
+    SearchMode = 2
 }

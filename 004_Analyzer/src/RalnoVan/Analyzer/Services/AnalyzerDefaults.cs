@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using RalnoVan.Analyzer.Models;
 using RalnoVan.Shared.CoreWiFi;
-using Microsoft.Practices.Prism.Logging;
 using RalnoVan.Infrastructure.Services;
-using RalnoVan.Infrastructure.Main;
 using RalnoVan.Leanalytics.Interfaces;
 using RalnoVan.Leanalytics;
 using RalnoVan.WiFi;

@@ -2,8 +2,6 @@ using System.ComponentModel.Composition;
 using RalnoVan.Analyzer.Models;
 using RalnoVan.Leanalytics.Interfaces;
 using RalnoVan.Shared.CoreWiFi;
-using RalnoVan.Wifi.AnalyzerReport;
-using RalnoVan.Wifi.AnalyzerReport.Interpreters;
 using RalnoVan.WiFi;
 using RalnoVan.WiFi.Services;
 
@@ -15,7 +13,6 @@ namespace RalnoVan.Analyzer.Services
     [Export]
     class AnalyzerService
     {
-        readonly b _dependency;
         readonly ILeanalyticsLogger _leanalytics;
     }
 }

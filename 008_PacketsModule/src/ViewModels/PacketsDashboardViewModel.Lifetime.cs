@@ -1,0 +1,14 @@
+namespace PacketsModule.ViewModels
+{
+    internal partial class PacketsDashboardViewModel
+    {
+        /// <summary>
+        /// Processing stops showing once the dashboard is gone.
+        /// </summary>
+        public void Dispose()
+        {
+            _processingActiveFlag = false;
+            ItsProcessingActiveFlag = false;
+        }
+    }
+}
