@@ -11,6 +11,11 @@ namespace PacketsModule.Views
     [Export]
     public partial class MiniTreepieView : UserControl, IReportControlsHost, IReportDelegate
     {
+        public MiniTreepieView()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Getter only; the name this control reports under does not change after construction.
         /// </summary>

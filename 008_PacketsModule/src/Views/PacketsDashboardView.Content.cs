@@ -6,6 +6,12 @@ namespace PacketsModule.Views
 {
     public partial class PacketsDashboardView
     {
+        public PacketsDashboardView()
+        {
+            InitializeComponent();
+            ItsTitle = "Packets";
+        }
+
         [Import]
         private PacketDataTableView ItsPacketDataTableView { get; set; }
 

@@ -23,6 +23,11 @@ namespace SharedVisualizationModule.View
     {
         private object _itsTag;
 
+        public BreadcrumbUserControl()
+        {
+            InitializeComponent();
+        }
+
         public object ItsTag {
             get
             {

@@ -52,6 +52,11 @@ namespace SharedVisualizationModule.View
         private SelectedGroupTypeSynchronizer _selectedGroupTypeSynchronizer;
         private string _itsContainerName;
 
+        public ParentActiveSelectionView()
+        {
+            InitializeComponent();
+        }
+
         public string ItsContainerName { get; set; }
 
         public bool ItsContainerVisiblityFlag { get; set; }

@@ -47,6 +47,11 @@ namespace SharedVisualizationModule.View
         public static readonly DependencyProperty TitleProperty = DependencyProperty.Register(
             "Title", typeof(string), typeof(Slidie), new PropertyMetadata());
 
+        public Slidie()
+        {
+            InitializeComponent();
+        }
+
         public bool AirTimeInvalidTextVisibilityFlag { get; set; }
 
         public IList<AbstractPresenter> Presenters { get; set; }

@@ -21,6 +21,11 @@ namespace SharedVisualizationModule.View
 
         private EventHandler _isActiveChanged;
 
+        public SlidieComboView()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Only a setter: it hands this view's Slidie and selector view model to the view model, so
         /// the imported selector view model has to be set before this runs.

@@ -14,6 +14,11 @@ namespace SharedVisualizationModule.View
         public static DependencyProperty TitleProperty = DependencyProperty.Register(
             "Title", typeof(string), typeof(TreepieTitleUserControl), new PropertyMetadata(string.Empty));
 
+        public TreepieTitleUserControl()
+        {
+            InitializeComponent();
+        }
+
         public string Title {
             get;
             set;

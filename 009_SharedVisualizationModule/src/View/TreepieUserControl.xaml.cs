@@ -108,6 +108,11 @@ namespace SharedVisualizationModule.View
         /// </summary>
         private bool _smallTreepieFlag; // Handles transition between big and small treepie
 
+        public TreepieUserControl()
+        {
+            InitializeComponent();
+        }
+
         public bool AirTimeInvalidTextVisibilityFlag { get; set; }
 
         public List<Arc> ArcList { get; set; }
