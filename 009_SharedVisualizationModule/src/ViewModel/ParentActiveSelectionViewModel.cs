@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.Composition;
 using System.Windows;
-using Filters;
 using Filters.Services;
 using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;

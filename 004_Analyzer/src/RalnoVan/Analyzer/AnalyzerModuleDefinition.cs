@@ -4,7 +4,6 @@ using RalnoVan.Analyzer.Services;
 using RalnoVan.Infrastructure.Windows.Bootup;
 using Microsoft.Practices.Prism.Modularity;
 using RalnoVan.Leanalytics.Interfaces;
-using RalnoVan.ReportBuilder;
 using RalnoVan.WiFi;
 
 namespace RalnoVan.Analyzer {

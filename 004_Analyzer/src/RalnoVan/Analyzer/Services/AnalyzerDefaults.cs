@@ -3,7 +3,6 @@ using RalnoVan.Analyzer.Models;
 using RalnoVan.Shared.CoreWiFi;
 using RalnoVan.Infrastructure.Services;
 using RalnoVan.Leanalytics.Interfaces;
-using RalnoVan.Leanalytics;
 using RalnoVan.WiFi;
 using RalnoVan.WiFi.Services;
 
