@@ -1,5 +1,6 @@
 using System.ComponentModel.Composition;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 namespace Infrastructure.Services
 {
@@ -140,6 +141,33 @@ namespace RalnoVan.Infrastructure.Interfaces
     /// Checks text that the user entered.
     /// </summary>
     public interface IValidator
+    {
+    }
+}
+
+namespace RalnoVan.Infrastructure.Services
+{
+    /// <summary>
+    /// Brushes shared across the program's views.
+    /// </summary>
+    public static class GlobalResourceDictionary
+    {
+        public static readonly SolidColorBrush LeftPanelSortingColor = Freeze(new SolidColorBrush(Color.FromRgb(0x3A, 0x8F, 0xD6)));
+
+        private static SolidColorBrush Freeze(SolidColorBrush brush)
+        {
+            brush.Freeze();
+            return brush;
+        }
+    }
+}
+
+namespace RalnoVan.Infrastructure.Windows.UI
+{
+    /// <summary>
+    /// The text box in which the user types a search.
+    /// </summary>
+    public class SearchTextBox : System.Windows.Controls.TextBox
     {
     }
 }

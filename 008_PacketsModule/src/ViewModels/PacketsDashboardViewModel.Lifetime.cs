@@ -7,7 +7,6 @@ namespace PacketsModule.ViewModels
         /// </summary>
         public void Dispose()
         {
-            _processingActiveFlag = false;
             ItsProcessingActiveFlag = false;
         }
     }

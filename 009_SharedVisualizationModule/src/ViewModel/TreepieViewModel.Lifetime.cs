@@ -1,3 +1,5 @@
+using RalnoVan.Infrastructure.Events;
+
 namespace SharedVisualizationModule.ViewModel
 {
     public sealed partial class TreepieViewModel
@@ -8,7 +10,7 @@ namespace SharedVisualizationModule.ViewModel
         public void Dispose()
         {
             CancellationToken?.Cancel();
-            foreach (var token in new[] { signalTreepieTypeToken, receiveAtHomeToken, _receiveForceUpdate,
+            foreach (SubscriptionToken token in new[] { signalTreepieTypeToken, receiveAtHomeToken, _receiveForceUpdate,
                 _receiveRedrawChartsSubscriptionToken, receiveSomethingIsSelectedToken, _subscriptionTokenA,
                 _subscriptionTokenB, _subscriptionTokenC, _yawcapAttachedSubscriptionToken })
             {
