@@ -1,6 +1,7 @@
 using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Controls;
+using SharedVisualizationModule;
 
 namespace PacketsModule.Views
 {
@@ -18,15 +19,22 @@ namespace PacketsModule.Views
         [Import]
         private MiniTreepieView ItsMiniTreepieView { get; set; }
 
+        [Import]
+        private SharedViewsDistributor ItsSharedViewsDistributor { get; set; }
+
         /// <summary>
         /// Binds to the view model and places the packet table in the left content column and the
-        /// mini treepie in the right one.
+        /// mini treepie in the right one; the shared filters, active selection and slider views are
+        /// docked around the packets.
         /// </summary>
         public void OnImportsSatisfied()
         {
             DataContext = ViewModel;
             Place(ItsPacketDataTableView, LeftContentColumn);
             Place(ItsMiniTreepieView, RightContentColumn);
+            DockBeforePackets(ItsSharedViewsDistributor.ItsFiltersView, Dock.Left);
+            DockBeforePackets(ItsSharedViewsDistributor.ItsActiveSelectionView, Dock.Top);
+            DockBeforePackets(ItsSharedViewsDistributor.ItsSlidieComboView, Dock.Bottom);
         }
 
         public void Dispose()
@@ -39,6 +47,15 @@ namespace PacketsModule.Views
         {
             Grid.SetColumn(view, PacketsContainer.ColumnDefinitions.IndexOf(column));
             PacketsContainer.Children.Add(view);
+        }
+
+        /// <summary>
+        /// Docks the view ahead of the packets container, which fills what the docked views leave.
+        /// </summary>
+        private void DockBeforePackets(UIElement view, Dock side)
+        {
+            DockPanel.SetDock(view, side);
+            ContentContainer.Children.Insert(ContentContainer.Children.IndexOf(PacketsContainer), view);
         }
     }
 }
