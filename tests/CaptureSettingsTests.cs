@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.Linq;
 using CaptureModule.ViewModels;
@@ -24,8 +25,11 @@ namespace Tests
             Assert.Equal(Enumerable.Range(1, 14).Select(n => n.ToString()), viewModel.ItsAvailableChannelList);
             Assert.Equal("1", viewModel.ItsSelectedChannel);
             Assert.False(viewModel.ItsSettingsChangedFlag);
+            var changed = new List<string>();
+            viewModel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
             viewModel.ItsChannelBand = ChannelBandEnum.FiveGhz;
+            Assert.Contains(nameof(viewModel.ItsAvailableChannelList), changed);
 
             string[] fiveGhz = { "36", "40", "44", "48", "52", "56", "60", "64", "100", "104", "108", "112", "116",
                 "120", "124", "128", "132", "136", "140", "149", "153", "157", "161", "165" };
@@ -43,8 +47,11 @@ namespace Tests
             CaptureControlViewModel viewModel = Compose();
             viewModel.ItsSelectedChannel = "6";
             viewModel.ItsApplyButtonCommand.Execute(null);
+            var changed = new List<string>();
+            viewModel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
             viewModel.ItsSelectedDevice = "AirPcap USB wireless capture adapter nr. 00";
+            Assert.Contains(nameof(viewModel.ItsAvailableChannelList), changed);
             Assert.Equal("6", viewModel.ItsSelectedChannel);
             Assert.True(viewModel.ItsSettingsChangedFlag);
             viewModel.ItsApplyButtonCommand.Execute(null);

@@ -128,7 +128,7 @@ internal sealed class Inflater
                 if (_storedRemaining > 0)
                 {
                     int length = Math.Min(count, _storedRemaining);
-                    _reader.FillBuffer(buffer, offset, length);
+                    length = _reader.FillBuffer(buffer, offset, length);
                     _window.WriteBytes(buffer, offset, length);
                     _storedRemaining -= length;
                     count -= length;
@@ -410,11 +410,20 @@ internal sealed class Inflater
             _bitBuffer = 0u;
         }
 
-        internal void FillBuffer(byte[] buffer, int offset, int count)
+        /// <summary>
+        /// Returns the bytes actually read, which may be fewer than count; a stream that has ended
+        /// throws, as ReadBits does.
+        /// </summary>
+        internal int FillBuffer(byte[] buffer, int offset, int count)
         {
             int read = _stream.Read(buffer, offset, count);
+            if (read == 0)
+            {
+                throw new EndOfStreamException("Compressed data ended inside a stored block.");
+            }
             // Converts bytes read to bits to match Position's unit.
             Position += read << 3;
+            return read;
         }
     }
 
@@ -448,11 +457,11 @@ internal sealed class Inflater
         internal void WriteBytes(byte[] data, int offset, int count)
         {
             TotalWritten = TotalWritten + count;
-            // Only the last Capacity bytes matter, but this copies the first Capacity of the run
-            // and restarts at slot 0.
+            // Only the last Capacity bytes matter, so those are kept and the next write restarts
+            // at slot 0.
             if (count >= Capacity)
             {
-                Array.Copy(data, offset, _buffer, 0, Capacity);
+                Array.Copy(data, offset + count - Capacity, _buffer, 0, Capacity);
                 _position = 0;
                 return;
             }

@@ -158,6 +158,7 @@ namespace CaptureModule.ViewModels
                     // The list is rebuilt before a channel is picked, so the index below reads the
                     // new band's channels.
                     _availableChannelList = BuildAvailableChannelList();
+                    RaisePropertyChanged(nameof(ItsAvailableChannelList));
 
                     //Modify the selected value, there's no reason to have it 
                     //set to 5GHz if we just changed to the 2.4GHz band.
@@ -224,6 +225,7 @@ namespace CaptureModule.ViewModels
 
                     //Update the channel list based on this media adapter's prowess.
                     _availableChannelList = BuildAvailableChannelList();
+                    RaisePropertyChanged(nameof(ItsAvailableChannelList));
                     // The selected channel is left as it was even when the new adapter's list no
                     // longer holds it.
                     ItsSettingsChangedFlag = true;
