@@ -90,6 +90,8 @@ internal sealed class Inflater
                 // dropped.
                 _reader.AlignToByte();
                 _storedRemaining = _reader.ReadBits(16);
+                // NLEN, the one's complement of the length, follows and is not data.
+                _reader.ReadBits(16);
                 _tables = null;
                 _blockEnded = true;
             }
@@ -108,6 +110,10 @@ internal sealed class Inflater
                 _tables = g.a(literals, distances);
                 _blockEnded = false;
             }
+            else
+            {
+                throw new InvalidDataException("Invalid block type in compressed data.");
+            }
 
             _blockEnd = _reader.bytesRead;
             return true;
@@ -122,7 +128,7 @@ internal sealed class Inflater
                 if (_storedRemaining > 0)
                 {
                     int length = Math.Min(count, _storedRemaining);
-                    _reader.ReadRaw(buffer, offset, length);
+                    length = _reader.ReadRaw(buffer, offset, length);
                     _window.Write(buffer, offset, length);
                     _storedRemaining -= length;
                     count -= length;
@@ -366,12 +372,15 @@ internal sealed class Inflater
             _buffer = 0u;
         }
 
-        internal void ReadRaw(byte[] buffer, int offset, int count)
+        internal int ReadRaw(byte[] buffer, int offset, int count)
         {
-            // A single Stream.Read may return fewer bytes than asked for; the caller receives no
-            // indication when that happens.
+            // A single Stream.Read may return fewer bytes than asked for, so the caller takes the
+            // count read; a stream that has ended throws, as ReadBits does.
             int read = _stream.Read(buffer, offset, count);
+            if (read == 0)
+                throw new EndOfStreamException("Compressed data ended inside a stored block.");
             bytesRead += read << 3;
+            return read;
         }
     }
 
