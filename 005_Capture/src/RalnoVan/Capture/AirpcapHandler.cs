@@ -159,8 +159,11 @@ public sealed class AirpcapHandler
     [DllImport("wpcap.dll")]
     internal static extern IntPtr pcap_get_airpcap_handle(IntPtr p);
 
+    /// <summary>
+    /// Returns the library's own constant text; read it with Marshal.PtrToStringAnsi and never free it.
+    /// </summary>
     [DllImport("wpcap.dll", CharSet = CharSet.Ansi)]
-    internal static extern StringBuilder pcap_lib_version();
+    internal static extern IntPtr pcap_lib_version();
 
     /// <summary>
     /// Header and data pointers stay owned by the library and stay valid only until the next read.
