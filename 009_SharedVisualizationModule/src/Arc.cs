@@ -47,10 +47,9 @@ namespace SharedVisualizationModule
 #pragma warning restore 612
             OUTLINE_SHADOW_BRUSH = new SolidColorBrush(Colors.White);
 
-            // These dependency properties are registered under "Its..." names, but the CLR
-            // properties below are plain auto-properties and never call GetValue or SetValue.
-            // Setting those properties does not go through the registered metadata, so
-            // AffectsRender does not fire for them.
+            // These dependency properties are registered under the "Its..." names of the CLR
+            // properties below, which read and write through GetValue and SetValue, so setting
+            // one goes through the registered metadata and AffectsRender redraws the arc.
             CenterXProperty = DependencyProperty.Register("ItsCenterX", typeof(double), typeof(Arc), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.AffectsRender));
             CenterYProperty = DependencyProperty.Register("ItsCenterY", typeof(double), typeof(Arc), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.AffectsRender));
             InnerRadiusProperty = DependencyProperty.Register("ItsInnerRadius", typeof(double), typeof(Arc), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.AffectsRender));
@@ -83,7 +82,9 @@ namespace SharedVisualizationModule
             get
             {
                 double startRadians = ItsStartAngle * Math.PI / 180.0;
-                double endRadians = (ItsStartAngle + ItsWedgeAngle) * Math.PI / 180.0;
+                // A whole ring would end where it starts, and ArcTo draws nothing between equal
+                // points, so the end stops just short of 360 degrees.
+                double endRadians = (ItsStartAngle + Math.Min(ItsWedgeAngle, 359.99)) * Math.PI / 180.0;
                 // ArcTo needs the large-arc flag once the sweep passes 180 degrees, or it draws
                 // the short way round between the same two end points.
                 bool isLargeArc = ItsWedgeAngle > 180.0;
@@ -114,9 +115,17 @@ namespace SharedVisualizationModule
 
         public ArcData ItsArcData { get; private set; }
 
-        public double ItsCenterX { get; set; }
+        public double ItsCenterX
+        {
+            get { return (double)GetValue(CenterXProperty); }
+            set { SetValue(CenterXProperty, value); }
+        }
 
-        public double ItsCenterY { get; set; }
+        public double ItsCenterY
+        {
+            get { return (double)GetValue(CenterYProperty); }
+            set { SetValue(CenterYProperty, value); }
+        }
 
         public int ItsClientCount
         {
@@ -200,7 +209,11 @@ namespace SharedVisualizationModule
             }
         }
 
-        public double ItsInnerRadius { get; set; }
+        public double ItsInnerRadius
+        {
+            get { return (double)GetValue(InnerRadiusProperty); }
+            set { SetValue(InnerRadiusProperty, value); }
+        }
 
         public virtual bool ItsIsSelectableFlag
         {
@@ -210,7 +223,11 @@ namespace SharedVisualizationModule
             }
         }
 
-        public double ItsOuterRadius { get; set; }
+        public double ItsOuterRadius
+        {
+            get { return (double)GetValue(OuterRadiusProperty); }
+            set { SetValue(OuterRadiusProperty, value); }
+        }
 
         /// <summary>
         /// Percentage as a decimal between 0.0 and 1.0.
@@ -231,7 +248,11 @@ namespace SharedVisualizationModule
             set { itsSelectedGroupType = value; }
         }
 
-        public virtual double ItsStartAngle { get; set; }
+        public virtual double ItsStartAngle
+        {
+            get { return (double)GetValue(StartAngleProperty); }
+            set { SetValue(StartAngleProperty, value); }
+        }
 
         public Visibility ItsTitleVisibility
         {
@@ -241,7 +262,11 @@ namespace SharedVisualizationModule
             }
         }
 
-        public virtual double ItsWedgeAngle { get; set; }
+        public virtual double ItsWedgeAngle
+        {
+            get { return (double)GetValue(WedgeAngleProperty); }
+            set { SetValue(WedgeAngleProperty, value); }
+        }
 
         public TreepieTypeEnum ItsTreepieType
         {

@@ -23,32 +23,32 @@ namespace SharedVisualizationModule.View
 
         public double ItsActualValue
         {
-            get;
-            set;
+            get { return _itsActualValue; }
+            set { SetProperty(ref _itsActualValue, value); }
         }
 
         public SolidColorBrush ItsBarColor
         {
-            get;
-            set;
+            get { return _itsBarColor; }
+            set { SetProperty(ref _itsBarColor, value); }
         }
 
         public double ItsKey
         {
-            get;
-            set;
+            get { return _itsKey; }
+            set { SetProperty(ref _itsKey, value); }
         }
 
         public double ItsScaledValue
         {
-            get;
-            set;
+            get { return _itsScaledValue; }
+            set { SetProperty(ref _itsScaledValue, value); }
         }
 
         public string ItsUnitLabel
         {
-            get;
-            set;
+            get { return _itsUnitLabel; }
+            set { SetProperty(ref _itsUnitLabel, value); }
         }
     }
 }

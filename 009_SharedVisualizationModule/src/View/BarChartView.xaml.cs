@@ -14,7 +14,7 @@ namespace SharedVisualizationModule.View
     public partial class BarChartView : UserControl
     {
         public static readonly DependencyProperty BarChartHeightProperty =
-            DependencyProperty.Register("BarChartHeight", typeof(int), typeof(BarChartView));
+            DependencyProperty.Register("BarChartHeight", typeof(string), typeof(BarChartView));
 
         public static readonly DependencyProperty DataDictionaryProperty =
             DependencyProperty.Register("DataDictionary", typeof(Dictionary<double, double>), typeof(BarChartView));
@@ -66,16 +66,40 @@ namespace SharedVisualizationModule.View
             }
         }
 
-        public string BarChartHeight { get; set; }
+        public string BarChartHeight
+        {
+            get { return (string)GetValue(BarChartHeightProperty); }
+            set { SetValue(BarChartHeightProperty, value); }
+        }
 
-        public Dictionary<double, double> DataDictionary { get; set; }
+        public Dictionary<double, double> DataDictionary
+        {
+            get { return (Dictionary<double, double>)GetValue(DataDictionaryProperty); }
+            set { SetValue(DataDictionaryProperty, value); }
+        }
 
-        public ObservableCollection<BarChartBar> DisplayableDataCollection { get; set; }
+        public ObservableCollection<BarChartBar> DisplayableDataCollection
+        {
+            get { return (ObservableCollection<BarChartBar>)GetValue(DisplayableDataCollectionProperty); }
+            set { SetValue(DisplayableDataCollectionProperty, value); }
+        }
 
-        public string GraphTitle { get; set; }
+        public string GraphTitle
+        {
+            get { return (string)GetValue(GraphTitleProperty); }
+            set { SetValue(GraphTitleProperty, value); }
+        }
 
-        public bool ShowAsPercentage { get; set; }
+        public bool ShowAsPercentage
+        {
+            get { return (bool)GetValue(ShowAsPercentageProperty); }
+            set { SetValue(ShowAsPercentageProperty, value); }
+        }
 
-        public string UnitLabel { get; set; }
+        public string UnitLabel
+        {
+            get { return (string)GetValue(UnitLabelProperty); }
+            set { SetValue(UnitLabelProperty, value); }
+        }
     }
 }

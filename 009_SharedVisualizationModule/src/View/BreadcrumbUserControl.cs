@@ -36,10 +36,11 @@ namespace SharedVisualizationModule.View
                 return _itsTag ?? this;
             }
 
-            // Setting the tag acts as navigation: the runtime type of the value decides which
-            // events are published, and a value that matches no case publishes nothing.
+            // Setting the tag keeps it and acts as navigation: the runtime type of the value
+            // decides which events are published, and a value that matches no case publishes nothing.
             set
             {
+                _itsTag = value;
                 if (value is TreepieBaseViewModel) {
                     GlobalEventAggregator.EventAggregator.GetEvent<SignalTreepieType>().Publish(
                         new TreepieData((value as TreepieBaseViewModel).ItsTreepieType, false, true));

@@ -15,11 +15,13 @@ namespace SharedVisualizationModule.View
     /// Interaction logic for SlidieComboView.xaml
     /// </summary>
     [Export]
-    public partial class SlidieComboView : UserControl, IReportControlsHost, IReportDelegate, IActiveAware
+    public partial class SlidieComboView : UserControl, IReportControlsHost, IReportDelegate, IActiveAware, IPartImportsSatisfiedNotification
     {
         private bool _isActive;
 
         private EventHandler _isActiveChanged;
+
+        private SlidieViewModel _slidieViewModel;
 
         public SlidieComboView()
         {
@@ -27,21 +29,30 @@ namespace SharedVisualizationModule.View
         }
 
         /// <summary>
-        /// Only a setter: it hands this view's Slidie and selector view model to the view model, so
-        /// the imported selector view model has to be set before this runs.
+        /// Only a setter: it hands this view's Slidie to the view model and keeps the view model for
+        /// OnImportsSatisfied.
         /// </summary>
         [Import]
         public SlidieViewModel SlidieViewModel
         {
             set
             {
+                _slidieViewModel = value;
                 value.SlidieView = SlidieView;
-                value.TreepieSelectorViewModel = TreepieSelectorViewModel;
             }
         }
 
         [Import]
         private TreepieSelectorViewModel TreepieSelectorViewModel { set; get; }
+
+        /// <summary>
+        /// Imports are set in no fixed order, so the selector view model is handed to the view model
+        /// once both are set.
+        /// </summary>
+        public void OnImportsSatisfied()
+        {
+            _slidieViewModel.TreepieSelectorViewModel = TreepieSelectorViewModel;
+        }
 
         public bool IsActive {
             get
