@@ -13,7 +13,7 @@ using System;
 namespace PacketsModule.Views
 {
     /// <summary>
-    /// Interaction logic for PacketsDashboardDualBandView.xaml
+    /// Interaction logic for PacketsDashboardView.xaml
     /// </summary>
     [Export(typeof(IWorkflowTabView))]
     [Export(typeof(PacketsDashboardView))]
