@@ -40,7 +40,7 @@ namespace Tests
         [Fact]
         public void TaggedItemFullNameJoinsNameAndOwner()
         {
-            var item = new TaggedItem("channel 6") { Owner = new Label2("adapter 00") };
+            var item = new TaggedItem("channel 6") { Owner = new Label("adapter 00") };
 
             Assert.Equal("channel 6, adapter 00", item.FullName);
         }

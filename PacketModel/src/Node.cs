@@ -158,7 +158,7 @@ namespace PacketModel
         #region Public Properties
 
         /// <summary>string: The network's ESSID or SSID.</summary>
-        public string ItEssid { get; }
+        public string ItsEssid { get; }
 
         /// <summary>Double: The aggregate data rate of the ESSID.</summary>
         public double ItsAggregateDataRate { get; private set; }

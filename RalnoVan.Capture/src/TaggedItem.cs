@@ -1,5 +1,5 @@
 internal class TaggedItem : NamedItem {
-  private Label2 owner;
+  private Label owner;
   private string fullName;
   public int Level;
   public virtual ItemState Kind {
@@ -22,7 +22,7 @@ internal class TaggedItem : NamedItem {
       return Kind == ItemState.Pending;
     }
   }
-  public virtual Label2 Owner {
+  public virtual Label Owner {
     get {
       return owner;
     }
@@ -41,7 +41,7 @@ internal class TaggedItem : NamedItem {
   public TaggedItem(string name) : base(name) {
   }
 }
-internal class Label2 {
+internal class Label {
   private string text;
   public string Text {
     get {
@@ -51,7 +51,7 @@ internal class Label2 {
       text = value;
     }
   }
-  public Label2(string text) {
+  public Label(string text) {
     this.text = text;
   }
 }

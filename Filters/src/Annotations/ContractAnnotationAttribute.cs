@@ -36,23 +36,23 @@ namespace Filters.Annotations
         /// Delegates with ForceFullStates false, so the contract covers only some input
         /// combinations unless stated otherwise.
         /// </summary>
-        public ContractAnnotationAttribute(string fdt) : this(fdt, false)
+        public ContractAnnotationAttribute(string contract) : this(contract, false)
         {
         }
 
         /// <summary>
         /// Both values are stored unchecked; the contract text is not parsed here.
         /// </summary>
-        public ContractAnnotationAttribute(string fdt, bool forceFullStates)
+        public ContractAnnotationAttribute(string contract, bool forceFullStates)
         {
             // The contract text is kept verbatim, for example "s:null => true".
-            FDT = fdt;
+            Contract = contract;
             ForceFullStates = forceFullStates;
         }
         /// <summary>
         /// Contract text.
         /// </summary>
-        public string FDT { get; private set; }
+        public string Contract { get; private set; }
 
         /// <summary>
         /// Indicates whether every input value combination regarded or not.
