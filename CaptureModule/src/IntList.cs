@@ -32,10 +32,8 @@ internal class IntList
             _items = larger;
         }
         _items[_count] = value;
-        int index = _count;
         // Add returns the slot index the value was stored at.
-        _count = index + 1;
-        return index;
+        return _count++;
     }
 
     public int[] ToArray()

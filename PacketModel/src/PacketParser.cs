@@ -35,11 +35,11 @@ namespace PacketModel
 
     /// <summary>The load progress notifier</summary>
     [Import]
-    private Infrastructure.ViewModels.ProgressNotificationViewModel its_loadProgressNotificationViewModel;
+    private ProgressNotificationViewModel its_loadProgressNotificationViewModel;
 
     /// <summary>The load progress notifier</summary>
     [Import]
-    public Infrastructure.ViewModels.LoadingProgressNotifier _progressNotifier;
+    public LoadingProgressNotifier _progressNotifier;
 
     /// <summary>
     /// Set when the user asks to cancel; the load loop checks it alongside the cancel tokens.

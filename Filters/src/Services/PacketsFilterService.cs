@@ -11,8 +11,8 @@ namespace Filters.Services
     using System.Windows.Threading;
     using ViewModels;
 
-    [System.ComponentModel.Composition.Export]
-    public partial class PacketsFilterService : System.IDisposable
+    [Export]
+    public partial class PacketsFilterService : IDisposable
     {
         private enum FilterGroup
         {
@@ -34,15 +34,15 @@ namespace Filters.Services
         /// </summary>
         private const ulong MarkerAddress = 1234605616436508552UL;
 
-        private readonly RalnoVan.Infrastructure.Events.IEventAggregator _eventAggregator;
+        private readonly IEventAggregator _eventAggregator;
 
-        private readonly PacketModel.PacketCollectionContainer _packetCollectionContainer;
+        private readonly PacketCollectionContainer _packetCollectionContainer;
 
         /// <summary>
         /// Filters keyed by group, then by a string key within each group, so one key maps to only
         /// one expression per group.
         /// </summary>
-        private System.Collections.Generic.Dictionary<Filters.Services.PacketsFilterService.FilterGroup, System.Collections.Generic.Dictionary<string, FilterProps.BinaryFilterExpression<ParserLibInterface.IPacketDescriptor>>> _filters;
+        private Dictionary<FilterGroup, Dictionary<string, BinaryFilterExpression<IPacketDescriptor>>> _filters;
 
         /// <summary>
         /// Count of filters currently active across all groups.
@@ -52,7 +52,7 @@ namespace Filters.Services
         /// <summary>
         /// Token kept so the event subscription can be removed later, such as on Dispose.
         /// </summary>
-        private RalnoVan.Infrastructure.Events.SubscriptionToken _subscriptionToken;
+        private SubscriptionToken _subscriptionToken;
 
         private readonly SelectedGroupTypeSynchronizer _selectedGroupTypeSynchronizer;
     }

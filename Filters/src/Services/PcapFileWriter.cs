@@ -5,7 +5,7 @@ namespace Filters.Services
     using System.ComponentModel.Composition;
     using ViewModels;
 
-    [System.ComponentModel.Composition.Export]
+    [Export]
     internal class PcapFileWriter
     {
         /// <summary>
@@ -31,13 +31,13 @@ namespace Filters.Services
         /// <summary>
         /// Imported by MEF after construction, so these fields are null inside the constructor.
         /// </summary>
-        [System.ComponentModel.Composition.Import]
+        [Import]
         private PacketCollectionContainer _packetCollectionContainer;
 
-        [System.ComponentModel.Composition.Import]
+        [Import]
         private SubframeFilterViewModel _subframeFilterViewModel;
 
-        [System.ComponentModel.Composition.Import]
+        [Import]
         private PrimaryFiltersViewModel _primaryFiltersViewModel;
     }
 }

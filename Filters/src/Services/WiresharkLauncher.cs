@@ -12,11 +12,11 @@ namespace Filters.Services
         /// </summary>
         private const string WiresharkAppPathKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\wireshark.exe";
 
-        private readonly RalnoVan.Infrastructure.Events.IEventAggregator _eventAggregator;
+        private readonly IEventAggregator _eventAggregator;
 
         /// <summary>
         /// Writer that produces the capture file this launcher depends on.
         /// </summary>
-        private readonly Filters.Services.PcapFileWriter _pcapFileWriter;
+        private readonly PcapFileWriter _pcapFileWriter;
     }
 }

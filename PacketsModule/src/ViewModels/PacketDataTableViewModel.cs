@@ -10,14 +10,13 @@ using RalnoVan.Infrastructure.Events;
 using RalnoVan.Leanalytics.Interfaces;
 using PacketModel;
 using System;
-using ReportInterface = RalnoVan.ReportBuilder.Models.IReportDelegate;
 using System.Windows.Input;
 
 
 namespace PacketsModule.ViewModels
 {
     [Export]
-    public sealed partial class PacketDataTableViewModel : NotificationObject, ReportInterface, IDisposable
+    public sealed partial class PacketDataTableViewModel : NotificationObject, IReportDelegate, IDisposable
     {
         /// <summary>
         /// Each flag backs one optional table column and pairs with a public property that the view

@@ -9,7 +9,6 @@ using RalnoVan.Leanalytics.Interfaces;
 using RalnoVan.ReportBuilder.Models;
 using System.ComponentModel.Composition;
 using RalnoVan.Infrastructure;
-using ReportInterface = RalnoVan.ReportBuilder.Models.IReportDelegate;
 using Infrastructure.ViewModels;
 
 

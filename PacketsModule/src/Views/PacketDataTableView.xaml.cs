@@ -22,6 +22,6 @@ namespace PacketsModule.Views
         /// Set by MEF; work that needs it belongs in OnImportsSatisfied, not the constructor.
         /// </summary>
         [Import]
-        private PacketsModule.ViewModels.PacketDataTableViewModel ViewModel { get; set; }
+        private PacketDataTableViewModel ViewModel { get; set; }
     }
 }

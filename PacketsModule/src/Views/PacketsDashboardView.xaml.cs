@@ -25,7 +25,7 @@ namespace PacketsModule.Views
         private bool ItsVisibilityFlag;
         
         [Import]
-        private PacketsModule.ViewModels.PacketsDashboardViewModel ViewModel { get; set; }
+        private PacketsDashboardViewModel ViewModel { get; set; }
 
         /// <summary>
         /// Backing dependency property so ProcessingActiveFlag can be bound and styled from XAML.
