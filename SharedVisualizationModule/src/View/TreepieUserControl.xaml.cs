@@ -117,13 +117,8 @@ namespace SharedVisualizationModule.View
 
         public List<Arc> ArcList { get; set; }
 
-        /// <summary>
-        /// The suppression attribute is attached to ArcSelected; the comment sits inside its
-        /// brackets.
-        /// </summary>
-        [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")
         // Used when an arc is selected.  It is the arc that was selected.
-        ]
+        [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
         public Arc ArcSelected { get; set; }
 
         public bool ArcVisibilityFlag { get; set; }

@@ -72,7 +72,7 @@ public sealed class AirpcapHandler
     }
 
     /// <summary>
-    /// Takes and LoadLibrary returns the module handle as int, which only fits a 32-bit process.
+    /// FreeLibrary takes and LoadLibrary returns the module handle as int, which only fits a 32-bit process.
     /// </summary>
     [DllImport("kernel32")]
     public static extern bool FreeLibrary(int hLibModule);
