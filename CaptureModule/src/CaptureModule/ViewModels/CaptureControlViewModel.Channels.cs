@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using System.Windows.Input;
 using RalnoVan.Infrastructure.Events;
 
 namespace CaptureModule.ViewModels
@@ -76,34 +74,5 @@ namespace CaptureModule.ViewModels
             _disposed = true;
         }
         #endregion - Methods -
-    }
-
-    /// <summary>
-    /// A command that runs an action with the command parameter.
-    /// </summary>
-    public class RelayCommand : ICommand
-    {
-        private readonly Action<object> _execute;
-
-        public RelayCommand(Action<object> execute)
-        {
-            _execute = execute;
-        }
-
-        public event EventHandler CanExecuteChanged
-        {
-            add { }
-            remove { }
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return true;
-        }
-
-        public void Execute(object parameter)
-        {
-            _execute(parameter);
-        }
     }
 }
